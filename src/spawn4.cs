@@ -1,0 +1,65 @@
+using UnityEngine;
+
+//ENEMY SPAWN 3,4
+[System.Serializable]
+ public class spawn4 : MonoBehaviour{
+public static bool spawn;
+public int enemy;
+public Transform enemy1;
+public Transform enemy2;
+public Transform enemy3;
+public Transform enemy4;
+public Transform enemy5;
+public Transform enemy6;
+
+void Start () {
+
+}
+
+void Update () {
+bool wait = true;
+if(spawn == wait)
+{
+// Integer range 1 to 6 picks one of the six prefabs.
+enemy = Random.Range(1,7);
+
+switch(enemy)
+{
+case 1:
+Transform enemy34 = Instantiate(enemy1, transform.position, transform.rotation) as Transform;
+// Shares the name "34" with spawn3, so both spawn points count as one lane.
+enemy34.name = "34";
+break;
+
+case 2:
+Transform enemy44 = Instantiate(enemy2, transform.position, transform.rotation) as Transform;
+enemy44.name = "34";
+break;
+
+case 3:
+Transform enemy54 = Instantiate(enemy3, transform.position, transform.rotation) as Transform;
+enemy54.name = "34";
+break;
+
+case 4:
+Transform enemy64 = Instantiate(enemy4, transform.position, transform.rotation) as Transform;
+enemy64.name = "34";
+break;
+
+case 5:
+Transform enemy74 = Instantiate(enemy5, transform.position, transform.rotation) as Transform;
+enemy74.name = "34";
+break;
+
+case 6:
+Transform enemy84 = Instantiate(enemy6, transform.position, transform.rotation) as Transform;
+enemy84.name = "34";
+break;
+}
+
+// Cleared so only one enemy is made per request.
+spawn = false;
+}
+}
+
+}
