@@ -96,7 +96,7 @@ public class difficultyMenu : MonoBehaviour {
 				break;
 				
 			case 4:
-				Debug.Log("menu item 3 clicked");
+				Debug.Log("menu item 4 clicked");
 				difficulty = "Insane";
 				saveDifficulty("Insane");
 				Application.LoadLevel("moveCharacter");
