@@ -28,9 +28,7 @@ public class moveCharacter : MonoBehaviour {
 			if( moveHorizontal < 0 )
 			{
 				Quaternion rotation = transform.rotation;
-				// Sets the raw quaternion component, not an angle in degrees; the comment names
-				// the intended facing.
-				rotation.z = 180; //left
+				rotation.eulerAngles = new Vector3(rotation.eulerAngles.x, rotation.eulerAngles.y, 180); //left
 				transform.rotation = rotation;
 				rigidbody.AddForce(moveHorizontal, 0, 0);
 			}
@@ -38,7 +36,7 @@ public class moveCharacter : MonoBehaviour {
 			if( moveHorizontal > 0 )
 			{
 				Quaternion rotation = transform.rotation;
-				rotation.z = 0; //right
+				rotation.eulerAngles = new Vector3(rotation.eulerAngles.x, rotation.eulerAngles.y, 0); //right
 				transform.rotation = rotation;
 				rigidbody.AddForce(moveHorizontal, 0, 0);
 			}

@@ -251,6 +251,34 @@ namespace UnityEngine
 			this.w = w;
 		}
 
+		/// <summary>
+		/// Angles in degrees, turned about z, then x, then y; read back between 0 and 360.
+		/// </summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				return new Vector3(Degrees(Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1))),
+					Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
+					Degrees(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
+			}
+			set
+			{
+				double cx = Math.Cos(value.x * Math.PI / 360), sx = Math.Sin(value.x * Math.PI / 360);
+				double cy = Math.Cos(value.y * Math.PI / 360), sy = Math.Sin(value.y * Math.PI / 360);
+				double cz = Math.Cos(value.z * Math.PI / 360), sz = Math.Sin(value.z * Math.PI / 360);
+				x = (float)(cy * sx * cz + sy * cx * sz);
+				y = (float)(sy * cx * cz - cy * sx * sz);
+				z = (float)(cy * cx * sz - sy * sx * cz);
+				w = (float)(cy * cx * cz + sy * sx * sz);
+			}
+		}
+
+		static float Degrees(double radians)
+		{
+			return (float)((radians * 180 / Math.PI + 360) % 360);
+		}
+
 		internal Quaternion Normalised()
 		{
 			var length = (float)Math.Sqrt(x * x + y * y + z * z + w * w);

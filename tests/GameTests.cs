@@ -207,7 +207,13 @@ public class GameTests : Play
 		Frames(30);
 		Assert.True(player.position.x < -0.1f);
 		// Turned to face left: half a turn about z.
-		Assert.True(player.rotation.z > 0.99f);
+		Assert.Equal(180, player.rotation.eulerAngles.z, 0.01);
+		// Then right: facing back, and pushed back past where it turned.
+		var left = player.position.x;
+		Engine.axes["Joy1 Axis 1"] = 1;
+		Frames(90);
+		Assert.Equal(0, player.rotation.eulerAngles.z, 0.01);
+		Assert.True(player.position.x > left);
 
 		Engine.axes.Clear();
 		player = StartGame();
