@@ -37,11 +37,10 @@ currentColor = defaultColor;
 
 void Update () 
 {
-bool done = true;
 
 // Starts a colour change only when no change is running; ready stays false for the three seconds
 // of the coroutine, so a held game over picks a new colour at most every three seconds.
-if (globalVariables.gameOver == done && ready == true){
+if (globalVariables.gameOver == true && ready == true){
 StartCoroutine(ChangeColor());}
 
 

@@ -13,9 +13,7 @@ public class gameOver : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var gameOverTrue = true;
-
-		if( globalVariables.gameOver == gameOverTrue )
+		if( globalVariables.gameOver == true )
 			renderer.enabled = true;
 	}
 }

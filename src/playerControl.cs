@@ -17,9 +17,7 @@ public class playerControl : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var resetPlayerTrue = true;
-
-		if( globalVariables.resetPlayer == resetPlayerTrue )
+		if( globalVariables.resetPlayer == true )
 		{
 			// Repeats the growth reset so a reset caused by a hit also starts growth over.
 			globalVariables.size = 1;

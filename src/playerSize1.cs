@@ -22,9 +22,6 @@ public class playerSize1 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var resetPlayerTrue = true;
-		var gameOverTrue = true;
-
 		// Growth replaces this object with the next prefab at the same position.
 		if( globalVariables.size == 2 )
 		{
@@ -34,10 +31,10 @@ public class playerSize1 : MonoBehaviour {
 
 		// A reset from a hit or level up removes this shape; playerControl only makes a safety
 		// zone, not a new shape.
-		if( globalVariables.resetPlayer == resetPlayerTrue )
+		if( globalVariables.resetPlayer == true )
 			Destroy(gameObject);
 
-		if( globalVariables.gameOver == gameOverTrue )
+		if( globalVariables.gameOver == true )
 			Destroy(gameObject);
 	}
 

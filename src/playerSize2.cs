@@ -16,8 +16,6 @@ public class playerSize2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var resetPlayerTrue = true;
-
 		// Swaps to the next prefab once the shared size reaches 3.
 		if( globalVariables.size == 3 )
 		{
@@ -26,7 +24,7 @@ public class playerSize2 : MonoBehaviour {
 		}
 
 		// Removed on any reset, including one caused by a level up.
-		if( globalVariables.resetPlayer == resetPlayerTrue )
+		if( globalVariables.resetPlayer == true )
 			Destroy(gameObject);
 	}
 

@@ -16,8 +16,6 @@ public class playerSize3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var resetPlayerTrue = true;
-
 		// Swaps to the next prefab once the shared size reaches 4.
 		if( globalVariables.size == 4 )
 		{
@@ -25,7 +23,7 @@ public class playerSize3 : MonoBehaviour {
 			Destroy(gameObject);
 		}
 
-		if( globalVariables.resetPlayer == resetPlayerTrue )
+		if( globalVariables.resetPlayer == true )
 			Destroy(gameObject);
 	}
 

@@ -15,7 +15,6 @@ public class playerSize4 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		var tempBoolTrue = true;
 	
 		if (globalVariables.size == 5)
 		{
@@ -27,7 +26,7 @@ public class playerSize4 : MonoBehaviour {
 
 		// Reset removes whichever stage is alive; the size check above may already have spawned
 		// the next stage.
-		if (globalVariables.resetPlayer == tempBoolTrue)
+		if (globalVariables.resetPlayer == true)
 		{
 			Destroy(gameObject);
 		}

@@ -15,7 +15,6 @@ public class playerSize5 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		var tempBoolTrue = true;
 		
 		// Reaching size 6 swaps this form for the larger stage six prefab at the same pose.
 		if (globalVariables.size == 6)
@@ -25,7 +24,7 @@ public class playerSize5 : MonoBehaviour {
 		}
 
 		// Any stage alive when a reset is flagged removes itself.
-		if (globalVariables.resetPlayer == tempBoolTrue)
+		if (globalVariables.resetPlayer == true)
 		{
 			Destroy(gameObject);
 		}

@@ -15,10 +15,9 @@ public class playerSize6 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		var tempBoolTrue = true;
 		
 		// Final stage has no growth and no collision handling, so only a reset removes it.
-		if (globalVariables.resetPlayer == tempBoolTrue)
+		if (globalVariables.resetPlayer == true)
 		{
 			Destroy(gameObject);
 		}

@@ -17,9 +17,8 @@ void Start () {
 
 
 void Update () {
-bool wait = true;
 
-if(spawn == wait) //FROM SPAWNONETWO SCRIPT
+if(spawn == true) //FROM SPAWNONETWO SCRIPT
 {
 // Integer range 1 to 6, excluding 7, picks one of the six prefabs.
 enemy = Random.Range(1,7);

@@ -18,9 +18,8 @@ void Start () {
 //MOST COMMENTS HERE CAN BE SEEN IN SCRIPT ENEMYSPAWN.CS (SPAWN1)
 
 void Update () {
-bool wait = true;
 
-if(spawn == wait)
+if(spawn == true)
 {
 // Integer range 1 to 6 picks one of the six prefabs.
 enemy = Random.Range(1,7);

@@ -17,8 +17,7 @@ void Start () {
 }
 
 void Update () {
-bool wait = true;
-if(spawn == wait)
+if(spawn == true)
 {
 // Integer range 1 to 6 picks one of the six prefabs.
 enemy = Random.Range(1,7);

@@ -18,10 +18,9 @@ public class spawn7 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var spawnMe = true;
 		Transform newEnemy = null;
 
-		if( spawn == spawnMe ) {
+		if( spawn == true ) {
 		
 			// Random.Range with ints excludes the upper bound, so this yields 1 to 6, one per
 			// case.

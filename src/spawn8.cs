@@ -16,10 +16,9 @@ public class spawn8 : MonoBehaviour {
 
 	void Update () {
 		
-		var spawnMe = true;
 		Transform newEnemy = null;
 		
-		if( spawn == spawnMe ) {
+		if( spawn == true ) {
 		
 			// Integer Range excludes 7, giving 1 to 6.
 			enemy = Random.Range(1,7);

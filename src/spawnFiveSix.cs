@@ -7,7 +7,6 @@ void Start () {
 }
 
 void Update () {
-bool wait = true;
 
 // The lane is free only when no object named "56" exists in the scene.
 if(GameObject.Find("56") == null)
@@ -15,7 +14,7 @@ if(GameObject.Find("56") == null)
 globalVariables.readyToSpawn56 = true;
 }
 
-if(globalVariables.readyToSpawn56 == wait)
+if(globalVariables.readyToSpawn56 == true)
 {
 int spawnFive;
 spawnFive = Random.Range(1,3);

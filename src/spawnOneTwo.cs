@@ -9,7 +9,6 @@ void Start () {
 }
 
 void Update () {
-bool wait = true;
 
 
 // The lane is free only when no object named "12" exists anywhere in the scene.
@@ -18,7 +17,7 @@ if(GameObject.Find("12") == null) //USED TO PREVENT MORE THAN 1 OBJECT ON SCREEN
 globalVariables.readyToSpawn12 = true;
 }
 
-if(globalVariables.readyToSpawn12 == wait)
+if(globalVariables.readyToSpawn12 == true)
 {
 int spawnOne;
 // Integer range 1 to 2 picks one of the two spawn points of this lane.

@@ -18,8 +18,6 @@ public class spawnSaftey : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 
-		var tempBoolTrue = true;
-		
 		
 		// frame animation to check for spawn collision.
 		transform.Translate(.1f, 0, 0);
@@ -27,7 +25,7 @@ public class spawnSaftey : MonoBehaviour {
 		
 		
 		// spawns player and destroys spawn once free of collision. 
-		if (notColliding == tempBoolTrue)
+		if (notColliding == true)
 		{
 			notColliding = false;
 			// Collider off first so the new player does not hit the spawner before it is

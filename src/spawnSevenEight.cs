@@ -13,12 +13,10 @@ public class spawnSevenEight : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		var spawnMe = true;
-
 		if( GameObject.Find("78") == null )
 			globalVariables.readyToSpawn78 = true;
 
-		if( globalVariables.readyToSpawn78 == spawnMe )
+		if( globalVariables.readyToSpawn78 == true )
 		{
 		
 			int number;

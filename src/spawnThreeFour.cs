@@ -7,7 +7,6 @@ void Start () {
 }
 
 void Update () {
-bool wait = true;
 
 
 // The lane is free only when no object named "34" exists in the scene.
@@ -16,7 +15,7 @@ if(GameObject.Find("34") == null)
 globalVariables.readyToSpawn34 = true;
 }
 
-if(globalVariables.readyToSpawn34 == wait)
+if(globalVariables.readyToSpawn34 == true)
 {
 int spawnThree;
 spawnThree = Random.Range(1,3);
