@@ -203,6 +203,9 @@ public class GameTests : Play
 		Frames(60);
 		Assert.True(player.position.z > Scenes.start.z + 0.3f);
 		Assert.Equal(0, player.position.x);
+		// Sideways on a new game, clear of the lanes that the forward push would reach.
+		Engine.axes.Clear();
+		player = StartGame();
 		Engine.axes["Joy1 Axis 1"] = -1;
 		Frames(30);
 		Assert.True(player.position.x < -0.1f);
